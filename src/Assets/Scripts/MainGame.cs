@@ -111,6 +111,28 @@ public partial class MainGame : MonoBehaviour
 		buzzer = 0;
 	}
 	
+	public void newWord ()
+	{
+		thesi = new System.Random().Next(word.Count);
+		string stopme = (string)word[thesi];
+		letterFound = 0;
+		buzzer = 0;
+		for(i = 0; i < 24; i ++)
+			pressed[i] = 0;
+		for(i = 0; i < 11; i ++)
+		{
+			gramma[i].animation.Stop();
+			gramma[i].active = i < stopme.Length;
+			if(gramma[i].active)
+			{
+				gramma[i].tag = stopme.Substring(i, 1);
+				gramma[i].renderer.material.mainTexture = grammaT["ΑΒΓΔΕΖΗΘΙΚΛΜΝΞΟΠΡΣΤΥΦΧΨΩ".IndexOf(stopme[i])];
+			}
+		}
+		for(i = 1; i < 6; i ++)
+			GameObject.Find("Buzzer"+i).renderer.material.color = new Color(1, 1, 1);
+	}
+	
 	public void Update () 
 	{
 
