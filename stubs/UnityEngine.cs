@@ -38,7 +38,8 @@ namespace UnityEngine
 	public record struct Rect(float x, float y, float width, float height);
 	public struct Quaternion { public static Quaternion identity; }
 	public enum ScaleMode { ScaleToFit }
-	public static class Application { public static string dataPath = AppContext.BaseDirectory + "src/Assets"; }
+	public class TextAsset : Object { public string text; }
+	public static class Resources { public static Object Load(string path) => new TextAsset { text = new System.IO.StreamReader(typeof(Resources).Assembly.GetManifestResourceStream(path)).ReadToEnd() }; }
 	public static class Debug { public static void Log(object message) => Console.Error.WriteLine(message); }
 	public static class GUI
 	{

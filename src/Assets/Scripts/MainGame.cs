@@ -26,14 +26,14 @@ public partial class MainGame : MonoBehaviour
 
 	public void LoadWords () 
 	{
-		string xmlPath = Application.dataPath + "/Resources/Words.xml";
+		string xml = ((TextAsset)Resources.Load("Words")).text;
 		
 		int i = 0; 
 		XmlTextReader wordReader = null;
 		
 		try
 		{
-			wordReader = new XmlTextReader (xmlPath); 			
+			wordReader = new XmlTextReader (new System.IO.StringReader (xml)); 			
 			wordReader.XmlResolver = null;
 			string word = null;
 			string desc = null;
