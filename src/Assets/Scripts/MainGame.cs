@@ -28,7 +28,6 @@ public partial class MainGame : MonoBehaviour
 	{
 		string xml = ((TextAsset)Resources.Load("Words")).text;
 		
-		int i = 0; 
 		XmlTextReader wordReader = null;
 		
 		try
@@ -48,7 +47,6 @@ public partial class MainGame : MonoBehaviour
 					desc = wordReader.ReadString();
 					this.word.Add(word);
 					this.desc.Add(desc);
-    				i++;
 				}
 			} 
 		}
