@@ -63,7 +63,6 @@ public partial class MainGame : MonoBehaviour
 	public void checkLetter (string let)
 	{
 		bool found=false;
-		string stopme;
 		for(i = 0; i < 11; i ++)
 		{
 			if(gramma[i].active == true && gramma[i].tag == let)
@@ -78,8 +77,7 @@ public partial class MainGame : MonoBehaviour
 			switchOnBuzzer();
 		else
 		{
-			stopme = (string)word[thesi];
-			if( letterFound == stopme.Length)
+			if( letterFound == ((string)word[thesi]).Length)
 			{
 				gameState=1;
 			}
