@@ -110,7 +110,7 @@ public partial class MainGame : MonoBehaviour
 	public void newWord ()
 	{
 		thesi = new System.Random().Next(word.Count);
-		string stopme = (string)word[thesi];
+		string currentWord = (string)word[thesi];
 		letterFound = 0;
 		buzzer = 0;
 		for(i = 0; i < 24; i ++)
@@ -118,11 +118,11 @@ public partial class MainGame : MonoBehaviour
 		for(i = 0; i < 11; i ++)
 		{
 			gramma[i].animation.Stop();
-			gramma[i].active = i < stopme.Length;
+			gramma[i].active = i < currentWord.Length;
 			if(gramma[i].active)
 			{
-				gramma[i].tag = stopme.Substring(i, 1);
-				gramma[i].renderer.material.mainTexture = grammaT["ΑΒΓΔΕΖΗΘΙΚΛΜΝΞΟΠΡΣΤΥΦΧΨΩ".IndexOf(stopme[i])];
+				gramma[i].tag = currentWord.Substring(i, 1);
+				gramma[i].renderer.material.mainTexture = grammaT["ΑΒΓΔΕΖΗΘΙΚΛΜΝΞΟΠΡΣΤΥΦΧΨΩ".IndexOf(currentWord[i])];
 			}
 		}
 		for(i = 1; i < 6; i ++)
