@@ -28,7 +28,7 @@ public static class Program
 
 	public static string Scene() =>
 		string.Concat(GameObject.scene.Where(o => o.active && o.tag != null).Select(o => o.animation.clip == null ? "_" : o.renderer.material.mainTexture.name))
-		+ " " + string.Concat(GameObject.scene.Take(5).Select(o => o.renderer.material.color.r < 1 ? "X" : "o"));
+		+ " " + string.Concat(GameObject.scene.Take(5).Select(o => o.renderer.material.color == new Color(0.5f, 0, 0) ? "X" : "o"));
 
 	public static void Main()
 	{
