@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Xml;
-using System.Xml.Serialization;
 using System;
 
 [System.Serializable]
