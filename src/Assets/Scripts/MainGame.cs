@@ -37,9 +37,6 @@ public partial class MainGame : MonoBehaviour
 			string desc = null;
 			while(wordReader.Read()) 
 			{ 
-				if(wordReader.IsStartElement("Kremala"))
-				{
-				}
 				if(wordReader.IsStartElement("Object"))
 				{
 					word = wordReader.GetAttribute("Word");
