@@ -33,16 +33,12 @@ public partial class MainGame : MonoBehaviour
 		{
 			wordReader = new XmlTextReader (new System.IO.StringReader (xml)); 			
 			wordReader.XmlResolver = null;
-			string word = null;
-			string desc = null;
 			while(wordReader.Read()) 
 			{ 
 				if(wordReader.IsStartElement("Object"))
 				{
-					word = wordReader.GetAttribute("Word");
-					desc = wordReader.ReadString();
-					this.word.Add(word);
-					this.desc.Add(desc);
+					word.Add(wordReader.GetAttribute("Word"));
+					desc.Add(wordReader.ReadString());
 				}
 			} 
 		}
