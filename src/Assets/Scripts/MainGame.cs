@@ -128,17 +128,17 @@ public partial class MainGame : MonoBehaviour
 	
 	public void MainWindow (int windowID) 
 	{	
-		int cx=0;
+		int rowY=0;
 		int elem=0;
 		string[] letter={"Α","Β","Γ","Δ","Ε","Ζ","Η","Θ","Ι","Κ","Λ","Μ","Ν","Ξ","Ο","Π","Ρ","Σ","Τ","Υ","Φ","Χ","Ψ","Ω"};
 
-		for(i = 0; i < 2; i ++ , cx+=60)
+		for(i = 0; i < 2; i ++ , rowY+=60)
 		{
 			for(j = 0; j < 12; j ++ ,  elem++)
 			{
 				if(pressed[elem] == 0)
 				{
-					if (GUI.Button (new Rect(20 + (j*60),30+cx,50,50),letter[elem]))
+					if (GUI.Button (new Rect(20 + (j*60),30+rowY,50,50),letter[elem]))
 					{
 						checkLetter(letter[elem]);
 						pressed[elem]=1;
